@@ -42,7 +42,7 @@ namespace QuaneRen.MP2003.MobileDataServer
 			Globals.MPLogInfoHolder.LogParam = settingsManager.Settings.GeneralSettings.GetDBLogParameters();
 		}
 
-        private static bool CommandLineHasArg(string arg)
+        internal static bool CommandLineHasArg(string arg)
         {
             foreach(string cmdlArg in Environment.GetCommandLineArgs())
             {
