@@ -45,8 +45,9 @@ namespace QuaneRen.MP2003.MobileDataServer
 				// so it must come before the day is selected. A value outside 0..2 throws.
 				xSchedulerForm.cbxPeriodType.SelectedIndex = (int)schedulerParameters.PeriodTp;
 				// StartAtDay is 1-based and the index is 0-based: a weekday 1..7 starting at
-				// Monday, or a day of month 1..31.
-				if(xSchedulerForm.cbxPeriod.Visible && schedulerParameters.StartAtDay > 0 && schedulerParameters.StartAtDay <= xSchedulerForm.cbxPeriod.Items.Count)
+				// Monday, or a day of month 1..31. The list is empty for Day. Visible can't tell,
+				// since no control reports it before ShowDialog.
+				if(schedulerParameters.StartAtDay > 0 && schedulerParameters.StartAtDay <= xSchedulerForm.cbxPeriod.Items.Count)
 					xSchedulerForm.cbxPeriod.SelectedIndex = schedulerParameters.StartAtDay - 1;
 
 				bool xIsSelected = (xSchedulerForm.ShowDialog(owner) == DialogResult.OK);
