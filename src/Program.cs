@@ -78,9 +78,9 @@ namespace QuaneRen.MP2003.MobileDataServer
             try
             {
                 mutex = new Mutex(true, MutexName, out createNew);
-                // Exits here only when another copy already holds the mutex and the unlock
+                // Exits here when another copy already holds the mutex, unless the unlock
                 // argument is present on the command line.
-                if (!createNew && GetCommandLineUnlock())
+                if (!createNew && !GetCommandLineUnlock())
                 {
                     Globals.Forms.MPMessage.ShowWarning(string.Format(CultureStrings.MDSAlredyStarted, Globals.AppInfo.GetAppName((SystemType) Settings.MDSSettings.SystemType)));
                     return;
