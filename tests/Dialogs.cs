@@ -12,7 +12,8 @@ namespace QuaneRen.MP2003.MobileDataServer.Tests
 	/// <summary>
 	/// Drives the modal dialogs that a call opens, as a user would: each step acts on the newest
 	/// form opened since the call began, and the next step waits until that form has closed or
-	/// another has opened over it. Message boxes' texts are kept in Messages.
+	/// another has opened over it. The start-up splash is not driven. Message boxes' texts are
+	/// kept in Messages.
 	/// </summary>
 	internal static class Dialogs
 	{
@@ -52,7 +53,7 @@ namespace QuaneRen.MP2003.MobileDataServer.Tests
 				List<Form> opened = new List<Form>();
 				foreach (Form form in Application.OpenForms)
 				{
-					if (form.Visible && !before.Contains(form))
+					if (form.Visible && !before.Contains(form) && !(form is Globals.Forms.SplashForm))
 						opened.Add(form);
 				}
 				Form top = opened.Count == 0 ? null : opened[opened.Count - 1];
@@ -60,14 +61,20 @@ namespace QuaneRen.MP2003.MobileDataServer.Tests
 				{
 					acted = top;
 					idleTicks = 0;
-					try
+					Action<Form> step = steps[next++];
+					// Posted, not run in Tick: the timer does not tick again until Tick returns,
+					// and a step may open another modal form.
+					top.BeginInvoke((MethodInvoker)delegate
 					{
-						steps[next++](top);
-					}
-					catch (Exception ex)
-					{
-						failure = ex;
-					}
+						try
+						{
+							step(top);
+						}
+						catch (Exception ex)
+						{
+							failure = ex;
+						}
+					});
 				}
 				else if (top != null && ++idleTicks > 100)
 				{
