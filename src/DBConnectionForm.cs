@@ -189,7 +189,7 @@ namespace QuaneRen.MP2003.MobileDataServer
 			if ( String.IsNullOrEmpty( this.edtDBServer.Text ) && ( this.cbxDBType.SelectedIndex != 2 ) )
 			{
 				MPMessage.ShowWarning( CultureStrings.DBServerEmpty );
-				// Setting None stops the OK button's own DialogResult from closing the dialog.
+				// None keeps the dialog open: OK is set only once every check has passed.
 				this.DialogResult = DialogResult.None;
 				return;
 			}
@@ -199,6 +199,7 @@ namespace QuaneRen.MP2003.MobileDataServer
 				this.DialogResult = DialogResult.None;
 				return;
 			}
+			this.DialogResult = DialogResult.OK;
 		}
 		private void btnCreateDB_Click(object sender, EventArgs e)
 		{

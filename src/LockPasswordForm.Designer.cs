@@ -88,7 +88,6 @@ namespace QuaneRen.MP2003.MobileDataServer
 			// 
 			// btnOK
 			// 
-			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnOK.Location = new System.Drawing.Point( 5, 84 );
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size( 104, 26 );

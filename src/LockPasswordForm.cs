@@ -67,6 +67,7 @@ namespace QuaneRen.MP2003.MobileDataServer
 				this.DialogResult = DialogResult.None;
 				return;
 			}
+			this.DialogResult = DialogResult.OK;
 		}
 
 		#endregion

@@ -119,8 +119,8 @@ namespace QuaneRen.MP2003.MobileDataServer
       if (string.IsNullOrEmpty(this.edtClientId.Text.Trim()))
       {
         MessageBox.Show(this, CultureStrings.SettingsIncorrect, CultureStrings.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-        // None cancels the close set off by btnOK.DialogResult, so the dialog stays open for
-        // correction.
+        // None keeps the dialog open for correction: OK is set only once every check has
+        // passed.
         this.DialogResult = DialogResult.None;
         return;
       }
@@ -150,6 +150,7 @@ namespace QuaneRen.MP2003.MobileDataServer
         this.DialogResult = DialogResult.None;
         return;
       }
+      this.DialogResult = DialogResult.OK;
     }
     #endregion
 
@@ -256,7 +257,6 @@ namespace QuaneRen.MP2003.MobileDataServer
       // btnOK
       //
       this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-      this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
       this.btnOK.Location = new System.Drawing.Point(164, 119);
       this.btnOK.Name = "btnOK";
       this.btnOK.Size = new System.Drawing.Size(75, 23);

@@ -115,6 +115,7 @@ namespace QuaneRen.MP2003.MobileDataServer
         DialogResult = DialogResult.None;
         return;
       }            
+      this.DialogResult = DialogResult.OK;
     }
     #endregion
 
@@ -180,7 +181,6 @@ namespace QuaneRen.MP2003.MobileDataServer
       // 
       // btnOk
       // 
-      this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
       this.btnOk.ImeMode = System.Windows.Forms.ImeMode.NoControl;
       this.btnOk.Location = new System.Drawing.Point(5, 81);
       this.btnOk.Name = "btnOk";

@@ -78,10 +78,11 @@ namespace QuaneRen.MP2003.MobileDataServer
 			if(this.cbxPeriodType.SelectedIndex == -1)
 			{
 				MPMessage.ShowWarning(CultureStrings.SchedulerPeriodNotSelected);
-				// Keeps the dialog open, since btnOK would otherwise close it with OK.
+				// Keeps the dialog open: OK is set below only once a period type is chosen.
 				this.DialogResult = DialogResult.None;
 				return;
 			}
+			this.DialogResult = DialogResult.OK;
 		}
 
 		private void cbxPeriodType_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -310,7 +311,6 @@ namespace QuaneRen.MP2003.MobileDataServer
 			// 
 			// btnOK
 			// 
-			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnOK.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.btnOK.Location = new System.Drawing.Point(10, 182);
 			this.btnOK.Name = "btnOK";

@@ -239,7 +239,6 @@ namespace QuaneRen.MP2003.MobileDataServer
 			// 
 			// btnChangeDB
 			// 
-			this.btnChangeDB.DialogResult = System.Windows.Forms.DialogResult.Abort;
 			this.btnChangeDB.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.btnChangeDB.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.btnChangeDB.Location = new System.Drawing.Point(294, 31);
@@ -616,7 +615,6 @@ namespace QuaneRen.MP2003.MobileDataServer
 			// btnOk
 			// 
 			this.btnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-			this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnOk.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.btnOk.Location = new System.Drawing.Point(2, 416);
 			this.btnOk.Name = "btnOk";

@@ -234,8 +234,7 @@ namespace QuaneRen.MP2003.MobileDataServer
 		{
 			MPMessage.ShowError(String.Format(CultureStrings.IncorrectedValue, field, message));
 
-			// btnOk has DialogResult.OK, so without this reset the form would close despite the
-			// error.
+			// Keeps the form open: btnOk_Click sets OK only once every check has passed.
 			this.DialogResult = DialogResult.None;
 		}
 
@@ -386,9 +385,12 @@ namespace QuaneRen.MP2003.MobileDataServer
 		{
 			if (MPMessage.YesNoQuestion(CultureStrings.ChangesCancelConfirm) != DialogResult.Yes)
 			{
-				// Keeps the dialog open, so the Abort set by the button does not take effect.
+				// Keeps the dialog open; Abort, which ShowSettings answers with the database
+				// dialog, is set only on Yes.
 				DialogResult = DialogResult.None;
 			}
+			else
+				DialogResult = DialogResult.Abort;
 		}
 
 		private void btnCleanUpScheduler_Click(object sender, EventArgs e)
@@ -512,6 +514,7 @@ namespace QuaneRen.MP2003.MobileDataServer
 				this.DialogResult = DialogResult.None;
 				return;
 			}
+			this.DialogResult = DialogResult.OK;
 		}
 		
 		#endregion
