@@ -3,8 +3,6 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
-using Npgsql;
-
 using QuaneRen.MP2003.Database;
 using QuaneRen.MP2003.Globals;
 using Xunit;
@@ -39,8 +37,7 @@ namespace QuaneRen.MP2003.MobileDataServer.Tests
 			{
 				Log.ClearWritersList();
 				File.Delete(settingsFile);
-				NpgsqlConnection.ClearAllPools();
-				MPDatabase.Run(TestDatabase.Param("postgres"), connection => MPDatabase.Command(connection, "DROP DATABASE IF EXISTS \"" + name + "\"").ExecuteNonQuery());
+				TestDatabase.Drop(name);
 			}
 		}
 	}

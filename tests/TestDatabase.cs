@@ -42,10 +42,15 @@ namespace QuaneRen.MP2003.MobileDataServer.Tests
 			Manager.LoadSettings();
 		}
 
-		public void Dispose()
+		internal static void Drop(string name)
 		{
 			NpgsqlConnection.ClearAllPools();
-			MPDatabase.Run(Param("postgres"), connection => MPDatabase.Command(connection, "DROP DATABASE \"" + Name + "\"").ExecuteNonQuery());
+			MPDatabase.Run(Param("postgres"), connection => MPDatabase.Command(connection, "DROP DATABASE IF EXISTS \"" + name + "\"").ExecuteNonQuery());
+		}
+
+		public void Dispose()
+		{
+			Drop(Name);
 			File.Delete(FileName);
 		}
 	}
