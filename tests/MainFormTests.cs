@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
+using QuaneRen.MP2003.Database;
+using QuaneRen.MP2003.Globals;
+using QuaneRen.MP2003.MPLog;
 using QuaneRen.MP2003.MobileDataServer.Settings.Clients;
 using QuaneRen.MP2003.MobileDataServer.Settings.Connections;
 using Xunit;
@@ -105,6 +108,7 @@ namespace QuaneRen.MP2003.MobileDataServer.Tests
 				Assert.Equal(UserCloseReason.Quit, form.UserCloseReason);
 
 				Assert.False(File.Exists(db.FileName));
+				MPDatabaseLog log = new MPDatabaseLog();
 				form = new MainForm(db.Manager);
 				form.Show();
 				Dialogs.Run(() => Dialogs.Click(form, "btnSettings"), f =>
@@ -112,11 +116,14 @@ namespace QuaneRen.MP2003.MobileDataServer.Tests
 						Dialogs.Get<TabControl>(f, "tbcSettings").SelectedIndex = 1;
 						Dialogs.Click(f, "btnChangeDB");
 					}, Dialogs.Answer(DialogResult.Yes),
-					f => Dialogs.Click(f, "btnOK"), Dialogs.Ok);
+					Dialogs.Fill("btnOK", "edtDBName", db.Name + "_new"), Dialogs.Ok);
 				Assert.Equal(CultureStrings.RebootNeeded, Dialogs.Messages[1]);
 				Assert.Equal(UserCloseReason.Reboot, form.UserCloseReason);
 				Assert.False(form.Visible);
 				Assert.True(File.Exists(db.FileName));
+				// The database log keeps writing to the database the program started on.
+				log.Write(DateTime.Now, CultureStrings.MDSStoped, Log.MessageType.Information, MPLogInfoHolder.GetLogInfo(LogEventCodes.PDTServer.MDSInterface));
+				Assert.Equal(1L, MPDatabase.Run(TestDatabase.Param(db.Name), c => MPDatabase.Command(c, "SELECT count(*) FROM mds_log").ExecuteScalar()));
 			}
 		}
 	}
