@@ -80,6 +80,9 @@ namespace QuaneRen.MP2003.MobileDataServer
 		{
 			List<int> ids = new List<int>();
 			GeneralSettings.ParseUsedSAreasString(settingsManager.Settings.GeneralSettings.UsedSAreaIds, ids);
+			// Нет списка площадок: клиенту площадка вводится свободно.
+			if (ids.Count == 0)
+				ids.Add(0);
 			return ids;
 		}
 

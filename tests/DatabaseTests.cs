@@ -136,11 +136,11 @@ namespace QuaneRen.MP2003.MobileDataServer.Tests
 		{
 			List<int> ids = new List<int> { 9 };
 			GeneralSettings.ParseUsedSAreasString("0", ids);
-			Assert.Equal(new[] { 0 }, ids);
-			GeneralSettings.ParseUsedSAreasString("3,5", ids);
-			Assert.Equal(new[] { 3, 5 }, ids);
-			Assert.Equal("3,5", GeneralSettings.GetUsedSAreasString(ids));
-			Assert.Equal("0", GeneralSettings.GetUsedSAreasString(new List<int>()));
+			Assert.Empty(ids);
+			Assert.Equal("0", GeneralSettings.GetUsedSAreasString(ids));
+			GeneralSettings.ParseUsedSAreasString("7,8", ids);
+			Assert.Equal(new[] { 7, 8 }, ids);
+			Assert.Equal("7,8", GeneralSettings.GetUsedSAreasString(ids));
 		}
 
 		[Fact]

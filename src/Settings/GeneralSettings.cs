@@ -35,6 +35,8 @@ namespace QuaneRen.MP2003.MobileDataServer.Settings
 		internal static void ParseUsedSAreasString(string text, List<int> ids)
 		{
 			ids.Clear();
+			if (text.Trim() == "0")
+				return;
 			foreach (string id in text.Split(','))
 			{
 				if (id.Trim().Length > 0)
