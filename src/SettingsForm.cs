@@ -158,29 +158,35 @@ namespace QuaneRen.MP2003.MobileDataServer
 		
 		/// <summary>
 		/// Writes a Run value under HKLM, so the process needs write access to that key. The stored
-		/// command line carries " /hidden". Deleting with false does not throw when the value is
-		/// missing.
+		/// command line holds the program's path in quotes, since it may contain spaces, and carries
+		/// " /hidden". Deleting with false does not throw when the value is missing.
 		/// </summary>
 		private void SaveAutoStart()
 		{
-			string startPath = Application.StartupPath + System.IO.Path.DirectorySeparatorChar + AppDomain.CurrentDomain.FriendlyName + " /hidden";
-			if (chckbxAutoStart.Checked)
+			string startPath = "\"" + Application.StartupPath + System.IO.Path.DirectorySeparatorChar + AppDomain.CurrentDomain.FriendlyName + "\" /hidden";
+			using (RegistryKey runKey = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true))
 			{
-				Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true).SetValue("Chelentano", startPath);
-			}
-			else
-			{
-				Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true).DeleteValue("Chelentano", false);
+				if (chckbxAutoStart.Checked)
+				{
+					runKey.SetValue("Chelentano", startPath);
+				}
+				else
+				{
+					runKey.DeleteValue("Chelentano", false);
+				}
 			}
 		}
 
 		private void SetAutoStart()
 		{
 			// The checkbox reflects only whether the value exists, not what command it holds.
-			if (Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run").GetValue("Chelentano") == null)
+			using (RegistryKey runKey = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run"))
 			{
-				chckbxAutoStart.Checked = false;
-				return;
+				if (runKey.GetValue("Chelentano") == null)
+				{
+					chckbxAutoStart.Checked = false;
+					return;
+				}
 			}
 			chckbxAutoStart.Checked = true;
 		}

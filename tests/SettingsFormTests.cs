@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 
 using Microsoft.Win32;
@@ -107,7 +108,8 @@ namespace QuaneRen.MP2003.MobileDataServer.Tests
 						Dialogs.Click(form, "btnOk");
 					});
 					object value = Registry.LocalMachine.OpenSubKey(Consts.Globals.KeyName).GetValue("Chelentano");
-					Assert.Equal(autoStart, value != null && ((string)value).EndsWith(" " + Consts.Globals.ParamRunService));
+					// The path is quoted, so a folder with spaces in its name still starts the program.
+					Assert.Equal(autoStart ? "\"" + Path.Combine(Application.StartupPath, AppDomain.CurrentDomain.FriendlyName) + "\" " + Consts.Globals.ParamRunService : null, value);
 				}
 			}
 		}
