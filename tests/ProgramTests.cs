@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 
 using QuaneRen.MP2003.Database;
@@ -38,6 +39,17 @@ namespace QuaneRen.MP2003.MobileDataServer.Tests
 				Log.ClearWritersList();
 				File.Delete(settingsFile);
 				TestDatabase.Drop(name);
+			}
+		}
+
+		[Fact]
+		public void SecondCopyWithoutTheUnlockSwitchWarnsAndLeaves()
+		{
+			// Held here as a running first copy holds it.
+			using (Mutex firstCopy = new Mutex(false, "88864BD2-E260-4fa0-B103-266902BBCD85"))
+			{
+				Dialogs.Run(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null), Dialogs.Ok);
+				Assert.Equal(new[] { string.Format(CultureStrings.MDSAlredyStarted, AppInfo.GetAppName(SystemType.MobliDataServer)) }, Dialogs.Messages);
 			}
 		}
 	}
