@@ -16,8 +16,7 @@ namespace QuaneRen.MP2003.MobileDataServer
 
         private static Settings.SettingsManager InitializeSettings()
         {
-            Settings.SettingsManager _SettingsManager = new Settings.SettingsManager(SettingsFileName);
-            return _SettingsManager;
+            return new Settings.SettingsManager(SettingsFileName);
         }
 
         private static string SettingsFileName
@@ -82,7 +81,7 @@ namespace QuaneRen.MP2003.MobileDataServer
                 // argument is present on the command line.
                 if (!createNew && !GetCommandLineUnlock())
                 {
-                    Globals.Forms.MPMessage.ShowWarning(string.Format(CultureStrings.MDSAlredyStarted, Globals.AppInfo.GetAppName((SystemType) Settings.MDSSettings.SystemType)));
+                    Globals.Forms.MPMessage.ShowWarning(string.Format(CultureStrings.MDSAlredyStarted, Globals.AppInfo.GetAppName(Settings.MDSSettings.SystemType)));
                     return;
                 }
                 if (!File.Exists(Consts.Globals.RemotingConfigFile))
@@ -92,7 +91,7 @@ namespace QuaneRen.MP2003.MobileDataServer
                 }
                 RemotingConfiguration.Configure(Consts.Globals.RemotingConfigFile, false);
             
-                splashScreen.Execute(Globals.AppInfo.GetAppName((SystemType)Settings.MDSSettings.SystemType ));
+                splashScreen.Execute(Globals.AppInfo.GetAppName(Settings.MDSSettings.SystemType));
                 splashScreen.StatusText = string.Empty;
 				// Recorded before the settings manager is built, so the first pass knows whether
 				// the settings file existed at startup.
@@ -113,8 +112,8 @@ namespace QuaneRen.MP2003.MobileDataServer
                 while (DateTime.Now < TimeOut) 
                 {
                     Thread.Sleep(100);
-                    TimeSpan rn = TimeOut - DateTime.Now;
-                    splashScreen.StatusText = string.Format(CultureStrings.DBConnectionWaiting, rn.Minutes, rn.Seconds);
+                    TimeSpan remaining = TimeOut - DateTime.Now;
+                    splashScreen.StatusText = string.Format(CultureStrings.DBConnectionWaiting, remaining.Minutes, remaining.Seconds);
                     Application.DoEvents();
                 }
                 
@@ -125,7 +124,7 @@ namespace QuaneRen.MP2003.MobileDataServer
                 // AppExitException, which ends startup silently.
                 do
                 {
-                    ((System.Windows.Forms.Control) splashScreen).Update();
+                    splashScreen.Update();
                     try
                     {
                         try
@@ -144,28 +143,28 @@ namespace QuaneRen.MP2003.MobileDataServer
                             }
                             settingsManager.LoadDBParameters();
                             BaseVersion currentVersion = settingsManager.Settings.DBSettings.DBVersion;
-                            BaseVersion minimumDbVersion = currentVersion;
+                            BaseVersion versionBeforeUpdate = currentVersion;
                             BaseVersion actualDBVersion = new BaseVersion(4, 15);
                             // Compares only HiVer, so a database at 4.20 passes while any 5.x
                             // database is rejected.
-                            if (minimumDbVersion.HiVer > actualDBVersion.HiVer)
+                            if (versionBeforeUpdate.HiVer > actualDBVersion.HiVer)
                             {
                                 throw new Globals.MPDbException(string.Format(CultureStrings.DBLocalVersionMore,
-                                    minimumDbVersion.ToString(), actualDBVersion.Ver));
+                                    versionBeforeUpdate.ToString(), actualDBVersion.Ver));
                             }
                             splashScreen.StatusText = CultureStrings.DBUpdateing;
                             Globals.Log.Write(CultureStrings.DBUpdateChecking, Globals.Log.MessageType.Information, Globals.MPLogInfoHolder.GetLogInfo(Globals.LogEventCodes.PDTServer.MDSInterface));
                             // The bound passed is actualDBVersion.HiVer + 1, which is 5 for
                             // version 4.15.
-                            DBUpdater.UpdateBase((SystemType)Settings.MDSSettings.SystemType, (ushort)(actualDBVersion.HiVer + 1), Globals.DBConst.UpdateScriptFileName);
+                            DBUpdater.UpdateBase(Settings.MDSSettings.SystemType, (ushort)(actualDBVersion.HiVer + 1), Globals.DBConst.UpdateScriptFileName);
                             // Re-read so the version reflects what the updater changed.
                             settingsManager.LoadDBParameters();
                             currentVersion = settingsManager.Settings.DBSettings.DBVersion;
-                            // minimumDbVersion still holds the version read before the update, so
-                            // a difference means the updater ran scripts.
-                            if (currentVersion != minimumDbVersion)
+                            // A difference from the version read before the update means the
+                            // updater ran scripts.
+                            if (currentVersion != versionBeforeUpdate)
                             {
-                                string message = string.Format(CultureStrings.DBUpdated, minimumDbVersion.ToString(),
+                                string message = string.Format(CultureStrings.DBUpdated, versionBeforeUpdate.ToString(),
                                                                currentVersion.ToString());
                                 Globals.Log.Write(message, Globals.Log.MessageType.Information, Globals.MPLogInfoHolder.GetLogInfo(Globals.LogEventCodes.PDTServer.DatabaseUpdateSuccessfull));
                                 Globals.Forms.MPMessage.ShowInfo(message);                                
