@@ -22,7 +22,7 @@ namespace QuaneRen.MP2003.MobileDataServer
 			this.gbxDBCCleanUpSettings = new System.Windows.Forms.GroupBox();
 			this.edtLogClearPeriod = new System.Windows.Forms.TextBox();
 			this.btnCleanUpScheduler = new System.Windows.Forms.Button();
-			this.label5 = new System.Windows.Forms.Label();
+			this.lblLogClearPeriodDays = new System.Windows.Forms.Label();
 			this.lblLogClearPeriod = new System.Windows.Forms.Label();
 			this.gbxDBSettings = new System.Windows.Forms.GroupBox();
 			this.edtDBName = new System.Windows.Forms.TextBox();
@@ -99,7 +99,7 @@ namespace QuaneRen.MP2003.MobileDataServer
 			// 
 			this.gbxDBCCleanUpSettings.Controls.Add(this.edtLogClearPeriod);
 			this.gbxDBCCleanUpSettings.Controls.Add(this.btnCleanUpScheduler);
-			this.gbxDBCCleanUpSettings.Controls.Add(this.label5);
+			this.gbxDBCCleanUpSettings.Controls.Add(this.lblLogClearPeriodDays);
 			this.gbxDBCCleanUpSettings.Controls.Add(this.lblLogClearPeriod);
 			this.gbxDBCCleanUpSettings.Location = new System.Drawing.Point(6, 150);
 			this.gbxDBCCleanUpSettings.Name = "gbxDBCCleanUpSettings";
@@ -126,15 +126,15 @@ namespace QuaneRen.MP2003.MobileDataServer
 			this.btnCleanUpScheduler.Text = "Расписание удаления устаревших записей...";
 			this.btnCleanUpScheduler.Click += new System.EventHandler(this.btnCleanUpScheduler_Click);
 			// 
-			// label5
+			// lblLogClearPeriodDays
 			// 
-			this.label5.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.label5.Location = new System.Drawing.Point(289, 18);
-			this.label5.Name = "label5";
-			this.label5.Size = new System.Drawing.Size(52, 16);
-			this.label5.TabIndex = 2;
-			this.label5.Text = "суток";
-			this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblLogClearPeriodDays.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+			this.lblLogClearPeriodDays.Location = new System.Drawing.Point(289, 18);
+			this.lblLogClearPeriodDays.Name = "lblLogClearPeriodDays";
+			this.lblLogClearPeriodDays.Size = new System.Drawing.Size(52, 16);
+			this.lblLogClearPeriodDays.TabIndex = 2;
+			this.lblLogClearPeriodDays.Text = "суток";
+			this.lblLogClearPeriodDays.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// lblLogClearPeriod
 			// 
@@ -678,7 +678,7 @@ namespace QuaneRen.MP2003.MobileDataServer
 		private System.Windows.Forms.GroupBox gbxDBCCleanUpSettings;
 		private System.Windows.Forms.TextBox edtLogClearPeriod;
 		private System.Windows.Forms.Button btnCleanUpScheduler;
-		private System.Windows.Forms.Label label5;
+		private System.Windows.Forms.Label lblLogClearPeriodDays;
 		private System.Windows.Forms.Label lblLogClearPeriod;
 		private System.Windows.Forms.GroupBox gbxDBSettings;
 		private System.Windows.Forms.TextBox edtDBName;

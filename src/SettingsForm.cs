@@ -148,11 +148,11 @@ namespace QuaneRen.MP2003.MobileDataServer
 				edtUsedAreas.Text = GeneralSettings.GetUsedSAreasString(ids);
 		}
 
-		private void ChageLockPassword()
+		private void ChangeLockPassword()
 		{
-			string logockPassword;
-			if (LockPasswordForm.ChangeLockPassword(this, out logockPassword))
-				currentLockPassword = logockPassword;
+			string lockPassword;
+			if (LockPasswordForm.ChangeLockPassword(this, out lockPassword))
+				currentLockPassword = lockPassword;
 		}
 
 		
@@ -163,16 +163,16 @@ namespace QuaneRen.MP2003.MobileDataServer
 		/// </summary>
 		private void SaveAutoStart()
 		{
-			string startPath = "\"" + Application.StartupPath + System.IO.Path.DirectorySeparatorChar + AppDomain.CurrentDomain.FriendlyName + "\" /hidden";
-			using (RegistryKey runKey = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true))
+			string startPath = "\"" + Application.StartupPath + System.IO.Path.DirectorySeparatorChar + AppDomain.CurrentDomain.FriendlyName + "\" " + Consts.Globals.ParamRunService;
+			using (RegistryKey runKey = Registry.LocalMachine.OpenSubKey(Consts.Globals.KeyName, true))
 			{
 				if (chckbxAutoStart.Checked)
 				{
-					runKey.SetValue("Chelentano", startPath);
+					runKey.SetValue(Consts.Globals.Application, startPath);
 				}
 				else
 				{
-					runKey.DeleteValue("Chelentano", false);
+					runKey.DeleteValue(Consts.Globals.Application, false);
 				}
 			}
 		}
@@ -180,9 +180,9 @@ namespace QuaneRen.MP2003.MobileDataServer
 		private void SetAutoStart()
 		{
 			// The checkbox reflects only whether the value exists, not what command it holds.
-			using (RegistryKey runKey = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run"))
+			using (RegistryKey runKey = Registry.LocalMachine.OpenSubKey(Consts.Globals.KeyName))
 			{
-				if (runKey.GetValue("Chelentano") == null)
+				if (runKey.GetValue(Consts.Globals.Application) == null)
 				{
 					chckbxAutoStart.Checked = false;
 					return;
@@ -384,7 +384,7 @@ namespace QuaneRen.MP2003.MobileDataServer
 
 		private void btnLockParameters_Click(object sender, EventArgs e)
 		{
-			ChageLockPassword();
+			ChangeLockPassword();
 		}
 
 		private void btnChangeDB_Click(object sender, EventArgs e)
@@ -455,7 +455,7 @@ namespace QuaneRen.MP2003.MobileDataServer
 		{
 			// Shared by system ID, log size, retention days and port, all of which must be greater
 			// than zero.
-			CheckValueDelegate checkSId = delegate(int value, out string message)
+			CheckValueDelegate checkAsPositive = delegate(int value, out string message)
 			{
 				message = CultureStrings.ValueMustBeGraterZero;
 				return value > 0;
@@ -467,7 +467,7 @@ namespace QuaneRen.MP2003.MobileDataServer
 			};
 
 			// These checks guarantee that the int.Parse calls in the Fill methods succeed.
-			if (!CheckInputField(lblSystemID.Text, CultureStrings.ValueMustBeNumeric, 0, edtSystemID, checkSId))
+			if (!CheckInputField(lblSystemID.Text, CultureStrings.ValueMustBeNumeric, 0, edtSystemID, checkAsPositive))
 			{
 				return;
 			}
@@ -477,17 +477,17 @@ namespace QuaneRen.MP2003.MobileDataServer
 				return;
 			}
 
-			if (!CheckInputField(lblLogMaxSize.Text, CultureStrings.ValueMustBeNumeric, 0, edtLogMaxSize, checkSId))
+			if (!CheckInputField(lblLogMaxSize.Text, CultureStrings.ValueMustBeNumeric, 0, edtLogMaxSize, checkAsPositive))
 			{
 				return;
 			}
 
-			if (!CheckInputField(lblLogClearPeriod.Text, CultureStrings.ValueMustBeNumeric, 1, edtLogClearPeriod, checkSId))
+			if (!CheckInputField(lblLogClearPeriod.Text, CultureStrings.ValueMustBeNumeric, 1, edtLogClearPeriod, checkAsPositive))
 			{
 				return;
 			}
 
-			if (!CheckInputField(lblOnLineServicesPort.Text, CultureStrings.ValueMustBeNumeric, 2, edtOnLineServicesPort, checkSId))
+			if (!CheckInputField(lblOnLineServicesPort.Text, CultureStrings.ValueMustBeNumeric, 2, edtOnLineServicesPort, checkAsPositive))
 			{
 				return;
 			}
