@@ -16,7 +16,7 @@ namespace QuaneRen.MP2003.MobileDataServer
     /// <summary>
     /// Список используемых видов устройств
     /// </summary>
-    private DeviceTypeHelper list;
+    private DeviceTypeHelper deviceTypes;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -44,10 +44,10 @@ namespace QuaneRen.MP2003.MobileDataServer
 			InitializeComponent();
 
       //Создание списка доступных драйверов
-      list = new DeviceTypeHelper();
+      deviceTypes = new DeviceTypeHelper();
       // The list must be bound before an index is selected below; items are shown by their Value
       // property.
-      list.SetBinding(this.bsDeviceName);
+      deviceTypes.SetBinding(this.bsDeviceName);
       cbxDeviceType.DisplayMember = "Value";
 
       //Формирование диалога
@@ -63,7 +63,7 @@ namespace QuaneRen.MP2003.MobileDataServer
     /// <param name="settings">Указатель на результирующий объект</param>
     private void ParseConnectionSettings(BaseConnectionSettings settings)
     {
-      // Indices follow the order of list: 0 is a socket, 1 is IrDA. settings must be of the
+      // Indices follow the order of deviceTypes: 0 is a socket, 1 is IrDA. settings must be of the
       // matching type, since the as-cast otherwise gives null.
       switch (cbxDeviceType.SelectedIndex)
       {
@@ -99,7 +99,7 @@ namespace QuaneRen.MP2003.MobileDataServer
         {
           // The settings object is created from the selected list entry, so its type matches the
           // branch ParseConnectionSettings takes.
-          settings = BaseConnectionSettings.CreateConnection(form.list[form.cbxDeviceType.SelectedIndex]);
+          settings = BaseConnectionSettings.CreateConnection(form.deviceTypes[form.cbxDeviceType.SelectedIndex]);
           form.ParseConnectionSettings(settings);
         }
         else
